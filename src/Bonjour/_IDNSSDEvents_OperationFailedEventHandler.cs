@@ -1,0 +1,13 @@
+namespace Bonjour {
+  using System.Runtime.InteropServices;
+  
+  
+  /// <summary>
+  /// Callback raised by the COM event source when a native operation fails; the error carries a
+  /// DNSSDError code.
+  /// </summary>
+  [TypeIdentifier("18fbed6d-f2b7-4ec8-a4a4-46282e635308", "Bonjour._IDNSSDEvents_OperationFailedEventHandler")]
+  public delegate void _IDNSSDEvents_OperationFailedEventHandler(
+    [In] [MarshalAs(UnmanagedType.Interface)] DNSSDService service,
+    [In] DNSSDError error);
+}
