@@ -18,7 +18,7 @@ namespace Phone {
 		public int cancelAfter = -1;
 
 		readonly NetworkStream stream;
-		readonly BlockingCollection<HPTCommand> answers = new BlockingCollection<HPTCommand>();
+		public readonly BlockingCollection<HPTCommand> answers = new BlockingCollection<HPTCommand>();
 
 		public Phone(string host, int port, string name, HPDeviceType type, string version = Controller.protocolVersion) {
 			stream = new TcpClient(host, port).GetStream();
