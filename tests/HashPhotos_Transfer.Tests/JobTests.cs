@@ -9,7 +9,6 @@ using System.Net.Sockets;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Threading;
-using System.Threading.Tasks;
 using System.Windows.Forms;
 using HashPhotos_Transfer;
 using HashPhotos_Transfer.Properties;
@@ -99,7 +98,7 @@ namespace HashPhotos_Transfer.Tests {
 
 		#region Helpers
 
-		public static void Until(Func<bool> condition) {
+		internal static void Until(Func<bool> condition) {
 			var watch = Stopwatch.StartNew();
 			while (!condition() && watch.ElapsedMilliseconds < 15000) {
 				Thread.Sleep(50);
@@ -291,16 +290,18 @@ namespace HashPhotos_Transfer.Tests {
 			string send = Folder("send");
 			File(send, "IMG_0001.JPG");
 
-			Task batch = Task.Run(() => phone.SendFolder(send));
+			var batch = new Thread(() => phone.SendFolder(send));
+			batch.Start();
 			Form dialog = ui.Dialog<Form>();
 			ui.Run(() => dialog.DialogResult = DialogResult.Cancel);
-			Assert.True(batch.Wait(15000));
+			Assert.True(batch.Join(15000));
 			Assert.Empty(Directory.GetFileSystemEntries(chosen));
 
-			batch = Task.Run(() => phone.SendFolder(send));
+			batch = new Thread(() => phone.SendFolder(send));
+			batch.Start();
 			dialog = ui.Dialog<Form>();
 			ui.Run(() => dialog.DialogResult = DialogResult.OK);
-			Assert.True(batch.Wait(15000));
+			Assert.True(batch.Join(15000));
 			Assert.True(System.IO.File.Exists(Path.Combine(chosen, "2023.04", "IMG_0001.JPG")));
 			Assert.Empty(Directory.GetFileSystemEntries(import));
 			Settings.Default.Reload();
