@@ -20,6 +20,8 @@ namespace HashPhotos_Transfer {
 		public const string protocolVersion = "1";
 		const string dateFormat = "yyyy-MM-ddTHH:mm:ss";
 		static readonly string[] videoExts = { "MP4", "MOV", "M4V", "AVI" };
+		// The import folder while HashPhotosLocation is empty.
+		internal static readonly string defaultFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), "HashPhotos");
 
 		public string[] supportedExts = new[] { "JPG", "JPEG", "PNG", "GIF", "HEIC", "TIF", "TIFF", "BMP" }.Concat(videoExts).ToArray();
 
@@ -145,8 +147,7 @@ namespace HashPhotos_Transfer {
 				case HPTCommand.Cancel:
 					CopyBody(stream, Stream.Null, length);
 					if (importing) {
-						importing = false;
-						UpdateUI(UIFlag.Status, HPStatus.Connected);
+						EndImport();
 					} else {
 						answers.Add(command);
 					}
@@ -162,7 +163,7 @@ namespace HashPhotos_Transfer {
 		void StartImport(NetworkStream stream, string body) {
 			string folder = Settings.Default.HashPhotosLocation;
 			if (folder.Length == 0) {
-				folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), "HashPhotos");
+				folder = defaultFolder;
 			}
 			if (Settings.Default.ImportLocation == HPImportLocation.AskEveryTime) {
 				folder = (string)form.Invoke(new Func<string>(form.SelectFolder));
@@ -218,12 +219,16 @@ namespace HashPhotos_Transfer {
 				}
 				Send(stream, answer);
 				if (++importIndex == manifest.Length) {
-					importing = false;
-					UpdateUI(UIFlag.Status, HPStatus.Connected);
+					EndImport();
 				}
 			} finally {
 				File.Delete(tempPath);
 			}
+		}
+
+		void EndImport() {
+			importing = false;
+			UpdateUI(UIFlag.Status, HPStatus.Connected);
 		}
 
 		public void ExportFiles(string[] paths) {
@@ -257,9 +262,8 @@ namespace HashPhotos_Transfer {
 		public void Cancel() {
 			cancelled = true;
 			if (importing) {
-				importing = false;
+				EndImport();
 				Send(phone.GetStream(), HPTCommand.Cancel);
-				UpdateUI(UIFlag.Status, HPStatus.Connected);
 			} else {
 				answers.Add(HPTCommand.Cancel);
 			}

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using HashPhotos_Transfer.Properties;
@@ -27,7 +26,7 @@ namespace HashPhotos_Transfer {
 		}
 
 		private void ShowLocation() {
-			locationTextBox.Text = location.Length > 0 ? location : Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyPictures), "HashPhotos");
+			locationTextBox.Text = location.Length > 0 ? location : Controller.defaultFolder;
 		}
 
 		private void browseButton_Click(object sender, EventArgs e) {
