@@ -27,8 +27,8 @@ namespace HashPhotos_Transfer
         }
 
         /// <summary>
-        /// Returns the final path. The source file is always gone afterwards: moved, or deleted
-        /// when the target holds identical bytes.
+        /// Returns the final path. The source file is gone afterwards: moved, or deleted when
+        /// another file at the target holds identical bytes.
         /// </summary>
         public string ImportFileAtFilePath(string filePath, string fileName, DateTime? date, string originalFileName=null)
         {
@@ -91,13 +91,12 @@ namespace HashPhotos_Transfer
                         string imageUniqueID;
                         if (reader.GetTagValue<string>(ExifTags.ImageUniqueID, out imageUniqueID))
                         {
-                            // Convert.ToInt32 throws on a non-numeric ImageUniqueID or
-                            // SubsecTimeOriginal, and that aborts the whole import before anything
-                            // is moved.
-                            burstIndex = Convert.ToInt32(imageUniqueID);
+                            // A non-numeric ImageUniqueID, such as the usual hexadecimal one, or
+                            // SubsecTimeOriginal gives no burst index.
+                            int.TryParse(imageUniqueID, out burstIndex);
                         }else  if (reader.GetTagValue<string>(ExifTags.SubsecTimeOriginal, out imageUniqueID))
                         {
-                            burstIndex = Convert.ToInt32(imageUniqueID);
+                            int.TryParse(imageUniqueID, out burstIndex);
                         }
                     }
                 }
@@ -246,7 +245,11 @@ namespace HashPhotos_Transfer
             // dropped rather than stored again as "name(2)".
             if (IsSameFile(filePath, newPath))
             {
-                File.Delete(filePath);
+                // A file that already sits at its target path is that copy, and is kept.
+                if (!string.Equals(Path.GetFullPath(filePath), Path.GetFullPath(newPath), StringComparison.OrdinalIgnoreCase))
+                {
+                    File.Delete(filePath);
+                }
                 return newPath;
             }
 
@@ -298,12 +301,12 @@ namespace HashPhotos_Transfer
         /// <param name="filename">the Path to the File</param>
         string CheckMD5(string filename)
         {
-            // Digest bytes are turned into a string only for comparison; both sides use the same
-            // encoding, so equal digests give equal strings.
+            // Digest bytes are written as hex only for comparison, so equal strings mean equal
+            // digests.
             using (MD5 md5 = MD5.Create())
             {
                 using (FileStream stream = File.OpenRead(filename))
-                    return Encoding.Default.GetString(md5.ComputeHash(stream));
+                    return BitConverter.ToString(md5.ComputeHash(stream));
             }
         }
 

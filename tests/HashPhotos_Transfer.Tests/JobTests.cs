@@ -278,6 +278,11 @@ namespace HashPhotos_Transfer.Tests {
 			}
 			Until(() => Visible("disconnectLabel"));
 			Assert.Equal("4/4", ui.Run(() => Get<Label>(form, "progressLabel").Text));
+
+			// A file that already sits at its target path is kept.
+			string filed = Path.Combine(month, "IMG_0001.JPG");
+			Assert.Equal(filed, new HPImportManager(import).ImportFileAtFilePath(filed, "IMG_0001.JPG", taken));
+			Assert.True(System.IO.File.Exists(filed));
 		}
 
 		[Fact]
