@@ -74,7 +74,9 @@ namespace HashPhotos_Transfer {
 					// Any download failure ends the check without telling the user.
 					return;
 				}
-				if (latestVersion.Length > 0 && System.Windows.Forms.Application.ProductVersion.CompareTo(latestVersion) < 0) {
+				// Versions are compared by their numbers, so 1.10 is newer than 1.9.
+				Version latest;
+				if (Version.TryParse(latestVersion.Trim(), out latest) && new Version(System.Windows.Forms.Application.ProductVersion) < latest) {
 					// The alert must go through Invoke because this runs on a worker thread.
 					this.Invoke((MethodInvoker)delegate {
 						ShowUpdateAlert();
@@ -108,21 +110,23 @@ namespace HashPhotos_Transfer {
 
 		private Image GetImage(string imageName) {
 			Image image;
-			// Below 1.5 the 1x asset is used; from 1.5 up, the _2x asset.
+			float scale = dpiScale;
+			// Below 1.5 the 1x asset is used; from 1.5 up, the _2x asset, already twice the size.
 			if (dpiScale < 1.5) {
 				image = (Image)Resources.ResourceManager.GetObject(imageName);
 			} else {
 				image = (Image)Resources.ResourceManager.GetObject(imageName + "_2x");
+				scale = dpiScale / 2;
 			}
 			
 			// At exactly 1 or 2 the asset is used unscaled. Otherwise it is redrawn at dpiScale
-			// times its size, e.g. 1.25 turns a 40 px image into 50 px.
+			// times its 1x size, e.g. 1.25 turns a 40 px image into 50 px, and 1.5 into 60 px.
 			if(dpiScale == 1 || dpiScale == 2) {
 				return image;
 			}
 
-			int width = (int)(image.Width * dpiScale);
-			int height = (int)(image.Height * dpiScale);
+			int width = (int)(image.Width * scale);
+			int height = (int)(image.Height * scale);
 
 			var imageOut = new Bitmap(width, height);
 			using (var gra = Graphics.FromImage(imageOut)) {

@@ -215,7 +215,7 @@ namespace HashPhotos_Transfer.Tests {
 			server.Start();
 			WebRequest.DefaultWebProxy = new WebProxy("127.0.0.1", ((IPEndPoint)server.LocalEndpoint).Port);
 			try {
-				foreach (string answer in new[] { "200 OK\r\nContent-Length: 4\r\n\r\n99.0", "500 Error\r\nContent-Length: 0\r\n\r\n" }) {
+				foreach (string answer in new[] { "200 OK\r\nContent-Length: 4\r\n\r\n99.0", "200 OK\r\nContent-Length: 6\r\n\r\n1.0.0\n", "500 Error\r\nContent-Length: 0\r\n\r\n" }) {
 					Start();
 					using (TcpClient client = server.AcceptTcpClient()) {
 						var reader = new StreamReader(client.GetStream());
@@ -224,7 +224,7 @@ namespace HashPhotos_Transfer.Tests {
 						byte[] response = System.Text.Encoding.ASCII.GetBytes("HTTP/1.0 " + answer);
 						client.GetStream().Write(response, 0, response.Length);
 					}
-					if (answer.StartsWith("200")) {
+					if (answer.EndsWith("99.0")) {
 						Form alert = ui.Dialog<Form>();
 						Assert.Equal("HashPhotos Transfer", ui.Run(() => alert.Text));
 						ui.Run(() => alert.DialogResult = DialogResult.No);
@@ -244,6 +244,10 @@ namespace HashPhotos_Transfer.Tests {
 			Connect("Test iPad", HPDeviceType.Pad);
 			Assert.Equal("Test iPad", ui.Run(() => Get<Label>(form, "deviceLabel").Text));
 			Assert.Equal(((Image)Resources.ResourceManager.GetObject("ipad")).Size, ui.Run(() => Get<PictureBox>(form, "devicePictureBox").Image.Size));
+			// At 150% the picture is one and a half times the 1x asset.
+			typeof(MainForm).GetField("dpiScale", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, 1.5f);
+			ui.Run(() => form.SetStatus(HPStatus.Connected));
+			Assert.Equal(new Size(270, 360), ui.Run(() => Get<PictureBox>(form, "devicePictureBox").Image.Size));
 			Assert.True(ui.Run(() => form.AllowDrop && Get<Label>(form, "dropHereLabel").Visible));
 
 			var second = new PhoneStandIn("127.0.0.1", port, "Second", HPDeviceType.Phone);
