@@ -125,7 +125,7 @@ namespace HashPhotos_Transfer {
 			}
 			TcpClient current = Interlocked.CompareExchange(ref phone, client, null);
 			if (current != null && current != client) {
-				Send(stream, HPTCommand.AntoherClientConnected);
+				Send(stream, HPTCommand.AnotherClientConnected);
 				return false;
 			}
 			Send(stream, HPTCommand.Welcome);

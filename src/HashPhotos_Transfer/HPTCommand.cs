@@ -9,7 +9,7 @@ namespace HashPhotos_Transfer {
   {
     Hello,
     Welcome,
-    AntoherClientConnected,
+    AnotherClientConnected,
     Deny,
     DifferentProtocolVersion,
     MultiDataInfo,

@@ -251,7 +251,7 @@ namespace HashPhotos_Transfer.Tests {
 			Assert.True(ui.Run(() => form.AllowDrop && Get<Label>(form, "dropHereLabel").Visible));
 
 			var second = new PhoneStandIn("127.0.0.1", port, "Second", HPDeviceType.Phone);
-			Assert.Equal(HPTCommand.AntoherClientConnected, Next(second));
+			Assert.Equal(HPTCommand.AnotherClientConnected, Next(second));
 			Assert.True(second.reader.Join(15000));
 			var older = new PhoneStandIn("127.0.0.1", port, "Older", HPDeviceType.Phone, "0");
 			Assert.Equal(HPTCommand.DifferentProtocolVersion, Next(older));
