@@ -76,14 +76,14 @@ namespace HashPhotos_Transfer
                 {
                     using (ExifReader reader = new ExifReader(filePath))
                     {
-                        DateTime DateTimeOriginal;
-                        if (reader.GetTagValue<DateTime>(ExifTags.DateTimeOriginal, out DateTimeOriginal))
+                        DateTime dateTimeOriginal;
+                        if (reader.GetTagValue<DateTime>(ExifTags.DateTimeOriginal, out dateTimeOriginal))
                         {
-                            processedDate = DateTimeOriginal;
+                            processedDate = dateTimeOriginal;
                         }
                         
                         string model;
-                        if (reader.GetTagValue<string>(ExifLib.ExifTags.Model, out model))
+                        if (reader.GetTagValue<string>(ExifTags.Model, out model))
                         {
                             cameraModel = model;
                         }
@@ -196,16 +196,16 @@ namespace HashPhotos_Transfer
                         fileName = fileNameFormat.Replace("{FileName}", fileNameWithoutExtension);
                         if (fileNameFormat.Contains("{OriginalFileName}"))
                         {
-                            string offn;
+                            string originalFileNameWithoutExtension;
                             if (originalFileName != null)
                             {
-                                offn = Path.GetFileNameWithoutExtension(originalFileName);
+                                originalFileNameWithoutExtension = Path.GetFileNameWithoutExtension(originalFileName);
                             }
                             else
                             {
-                                offn = fileNameWithoutExtension;
+                                originalFileNameWithoutExtension = fileNameWithoutExtension;
                             }
-                            fileName = fileName.Replace("{OriginalFileName}", offn);
+                            fileName = fileName.Replace("{OriginalFileName}", originalFileNameWithoutExtension);
                         }
                         fileName = fileName.Replace("{Dimensions}", dimensions);
                         fileName = fileName.Replace("{CameraModel}", cameraModel);
@@ -258,10 +258,9 @@ namespace HashPhotos_Transfer
 
             File.Move(filePath, newPath);
 
-            string fileDateString = newPath;
             // Stamps the filed copy with the capture date so it survives re-imports that fall back
             // to creation time.
-            File.SetCreationTime(fileDateString, processedDate ?? default(DateTime));
+            File.SetCreationTime(newPath, processedDate ?? default(DateTime));
             return newPath;
         }
 
@@ -318,7 +317,6 @@ namespace HashPhotos_Transfer
         /// </summary>
         public string SequentialFileName(string prefix, string pathExtension, string directory)
         {
-            var files = System.IO.Directory.GetFiles(directory);
             List<string> fileNames = new List<string>();
 
             foreach (string filePath in Directory.EnumerateFiles(directory))
