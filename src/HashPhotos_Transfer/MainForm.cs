@@ -76,7 +76,7 @@ namespace HashPhotos_Transfer {
 				}
 				// Versions are compared by their numbers, so 1.10 is newer than 1.9.
 				Version latest;
-				if (Version.TryParse(latestVersion.Trim(), out latest) && new Version(System.Windows.Forms.Application.ProductVersion) < latest) {
+				if (Version.TryParse(latestVersion.Trim(), out latest) && new Version(Application.ProductVersion) < latest) {
 					// The alert must go through Invoke because this runs on a worker thread.
 					this.Invoke((MethodInvoker)delegate {
 						ShowUpdateAlert();
@@ -129,13 +129,13 @@ namespace HashPhotos_Transfer {
 			int height = (int)(image.Height * scale);
 
 			var imageOut = new Bitmap(width, height);
-			using (var gra = Graphics.FromImage(imageOut)) {
+			using (var graphics = Graphics.FromImage(imageOut)) {
 				var interpolationMode = InterpolationMode.HighQualityBicubic;
 				if (dpiScale >= 2) {
 					interpolationMode = InterpolationMode.NearestNeighbor;
 				}
-				gra.InterpolationMode = interpolationMode;
-				gra.DrawImage(image, new Rectangle(0, 0, width, height));
+				graphics.InterpolationMode = interpolationMode;
+				graphics.DrawImage(image, new Rectangle(0, 0, width, height));
 			}
 			// The loaded asset is disposed once the scaled copy exists.
 			image.Dispose();
@@ -155,8 +155,8 @@ namespace HashPhotos_Transfer {
 		private void WifiAnimationTimer_Tick(object sender, EventArgs e) {
 			wifiPictureBox.Image = wifiImageList[wifiImageIndex];
 			wifiImageIndex++;
-			// Wraps after index 3 to match the four frames from InitResources.
-			if (wifiImageIndex > 3) {
+			// Wraps after the last of the frames from InitResources.
+			if (wifiImageIndex >= wifiImageList.Count) {
 				wifiImageIndex = 0;
 			}
 		}
@@ -212,8 +212,8 @@ namespace HashPhotos_Transfer {
 		#endregion
 
 		private void settingsButton_MouseClick(object sender, MouseEventArgs e) {
-			SettingsForm sf = new SettingsForm();
-			sf.ShowDialog();
+			SettingsForm settingsForm = new SettingsForm();
+			settingsForm.ShowDialog();
 		}
 
 		private void FolderButton_Click(object sender, EventArgs e) {
